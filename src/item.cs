@@ -431,7 +431,9 @@ public class RunLightScript : MonoBehaviour
                     isRun = true;
                     RunLightCtro.runLight.runIndex++;
                     Singleton<AdControl>.Instance.UMTimesSave("order_cj",(RunLightCtro.runLight.runIndex-1)+"");
+                    RunLightCtro.runLight.adTimes++;
                     RunLightCtro.Save();
+                    CSingleton<RunLightCtro>.Instance.CaculDeal();
                     RunDeal();
                     UpdTime(false);
                 });
