@@ -264,6 +264,11 @@ public class RunLightCtro : CSingleton<RunLightCtro>
         if (runLight.vegDic.Keys.Count == 0)
         {
             var config = CSingleton<StaticData>.Instance.GetInfo<OrderConfig>(runLight.order);
+            if (config == null)
+            {
+                var configs = CSingleton<StaticData>.Instance.GetInfoList<OrderConfig>();
+                config = configs[configs.Count - 1];
+            }
             for (int i = 0; i < config.VegId.Length; i++)
             {
                 if (!runLight.vegDic.ContainsKey(config.VegId[i]))
@@ -280,6 +285,11 @@ public class RunLightCtro : CSingleton<RunLightCtro>
         if (runLight.vegDic.Keys.Count == 0)
         {
             var config = CSingleton<StaticData>.Instance.GetInfo<OrderConfig>(runLight.order);
+            if (config == null)
+            {
+                var configs = CSingleton<StaticData>.Instance.GetInfoList<OrderConfig>();
+                config = configs[configs.Count - 1];
+            }
             for (int i = 0; i < config.VegId.Length; i++)
             {
                 if (!runLight.vegDic.ContainsKey(config.VegId[i]))

@@ -38,6 +38,36 @@ public class OrderTests : GameTest
     }
 
     [Fact]
+    public void CollectingTheLastOrderStartsTheLastOrderAgain()
+    {
+        var saved = new RunLightData { order = 5 };
+        saved.vegDic.Add("1001", 5);
+        saved.vegDic.Add("1005", 5);
+        saved.vegDic.Add("1006", 5);
+        SaveGame.Save("RunLight.dat", saved);
+        Start();
+        GuideCtro.guideData.isGuided = true;
+
+        Click(Main.getBt);
+
+        Assert.Equal(6, RunLightCtro.runLight.order);
+        Assert.Equal(new[] { "白菜 0/5", "茄子 0/5", "土豆 0/5" }, Rows());
+        Harvest("1005");
+        Assert.Equal(1, SaveGame.Load<RunLightData>("RunLight.dat").vegDic["1005"]);
+    }
+
+    [Fact]
+    public void SavedOrderPastTheTableWithNoVegetablesStartsTheLastOrder()
+    {
+        SaveGame.Save("RunLight.dat", new RunLightData { order = 6 });
+
+        Start();
+
+        Assert.Equal(new[] { "白菜 0/5", "茄子 0/5", "土豆 0/5" }, Rows());
+        Assert.Equal(new[] { "1001", "1005", "1006" }, RunLightCtro.runLight.vegDic.Keys);
+    }
+
+    [Fact]
     public void HarvestAfterTheGuideCountsEveryOneOfTheOrder()
     {
         Start();
