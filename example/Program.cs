@@ -1,4 +1,4 @@
-// Starts the game as on a new phone, loads its scene, plays frames and runs every job in turn
+// Starts the game as on a new phone, loads its scene, plays frames and goes through each part in turn
 // as a player would, printing what the screen shows after each step.
 using System;
 using System.IO;
@@ -19,48 +19,48 @@ public static class Program
         }
         UnityEngine.Random.InitState(1);
 
-        Step("1. Start: GameLaunch loads the saves and fills order 1");
+        Step("Start: GameLaunch loads the saves and fills order 1");
         Scene.Load();
         Play(0.1f);
         Screen();
 
-        Step("2. Harvest during the guide (the farm calls AddVeg, then sends OrderTypeSelect): only the first of each counts");
+        Step("Harvest during the guide (the farm calls AddVeg, then sends OrderTypeSelect): only the first of each counts");
         Harvest("1001", "1001", "1003");
         Screen();
 
-        Step("3. Main order button during the guide: opens the order page, the guide goes one step on");
+        Step("Main order button during the guide: opens the order page, the guide goes one step on");
         Click(RunLightCtro.mainOrder.getBt);
         Screen();
 
-        Step("4./5. Order page, then the first vegetable's go button");
+        Step("Order page, then the first vegetable's go button");
         Click(OrderPage.orderList[0].goBt);
         Console.WriteLine("  weak guide: " + MonoSingleton<UIGuidePanel>.Instance.curWeak + " step " + MonoSingleton<UIGuidePanel>.Instance.weakStep + ", guideVegId " + OrderPage.guideVegId);
         Screen();
 
-        Step("2. Harvest after the guide: every one counts; the order is complete");
+        Step("Harvest after the guide: every one counts; the order is complete");
         Harvest("1001", "1002", "1002");
         Screen();
 
-        Step("6. Lottery with no chance left");
+        Step("Lottery with no chance left");
         UIManager.Instance.Show<OrderPage>();
         Play(0.1f);
         Click(OrderPage.runLight.startBt);
         Play(2.5f);
         Click(OrderPage.closeBt);
 
-        Step("3. Main order button on a complete order: next order, PromotedCount +1, the order page opens");
+        Step("Main order button on a complete order: next order, PromotedCount +1, the order page opens");
         Click(RunLightCtro.mainOrder.getBt);
         Console.WriteLine("  PromotedCount today: " + DayTaskAchiCtro.dayTaskData.dayTaskDic[DayTaskAndAchiType.PromotedCount]);
         Screen();
 
-        Step("6. Lottery: a rewarded ad, the light runs round by the order's Power weights; start again while it runs");
+        Step("Lottery: a rewarded ad, the light runs round by the order's Power weights; start again while it runs");
         Click(OrderPage.runLight.startBt);
         Play(1);
         Click(OrderPage.runLight.startBt);
         Play(14);
         Screen();
 
-        Step("7. Ecpm pick: the ad network reports eCPM 150; the add button gives a chance, the pick decides the light");
+        Step("Ecpm pick: the ad network reports eCPM 150; the add button gives a chance, the pick decides the light");
         CenterManager.centerData.ecpm = 150;
         UIManager.Instance.GetBase<CashSucPage>().Hide();
         UIManager.Instance.GetBase<RedPage>().Hide();
@@ -71,18 +71,18 @@ public static class Program
         Console.WriteLine("  after the withdrawal: ads watched " + RunLightCtro.runLight.adTimes + ", isUp " + RunLightCtro.runLight.isUp);
         Screen();
 
-        Step("4. Close the order page: an interstitial ad");
+        Step("Close the order page: an interstitial ad");
         Click(OrderPage.closeBt);
         Screen();
 
-        Step("8. Sign-in red point and online reward (the game's online timer counts 5)");
+        Step("Sign-in red point and online reward (the game's online timer counts 5)");
         Console.WriteLine("  red point on a first start: " + CSingleton<SignInCtro>.Instance.MainRefreshRedPoint());
         SignInCtro.signInData.lastSignInTimestamp = Util.Helper.GetNowTimestamp();
         Console.WriteLine("  signed today, no online reward due: " + CSingleton<SignInCtro>.Instance.MainRefreshRedPoint());
         SignInCtro.signInData.onlineTimes = 5;
         Console.WriteLine("  online reward of grade 0 due: " + CSingleton<SignInCtro>.Instance.MainRefreshRedPoint());
 
-        Step("9. Sign-in list after two days signed");
+        Step("Sign-in list after two days signed");
         SignInCtro.signInData.signInDayTimes = 2;
         SignInCtro.signInData.lastSignInTimestamp = Util.Helper.GetNowTimestamp() - 86400;
         UIManager.Instance.Show<UISignInPage>();
@@ -92,13 +92,13 @@ public static class Program
                 + (item.redPig.activeSelf ? " pig" : "") + (item.red.activeSelf ? " red" : "") + (item.diKuang.activeSelf ? " today" : "") + (item.getImg.gameObject.activeSelf ? " signed" : ""));
         }
 
-        Step("10. Config tables");
+        Step("Config tables");
         Console.WriteLine("  VegConfig \"1003\": " + CSingleton<StaticData>.Instance.GetInfo<VegConfig>("1003").Name);
         Console.WriteLine("  RunLightConfig 8: " + CSingleton<StaticData>.Instance.GetInfo<RunLightConfig>(8).Num + "元");
         Console.WriteLine("  OrderConfig 99: " + (CSingleton<StaticData>.Instance.GetInfo<OrderConfig>(99) == null ? "none" : "found"));
         Console.WriteLine("  OrderConfig rows: " + CSingleton<StaticData>.Instance.GetInfoList<OrderConfig>().Count);
 
-        Step("11. Spawn hooks (PoolManager.Pools holds the pools by name)");
+        Step("Spawn hooks (PoolManager.Pools holds the pools by name)");
         var prefab = new GameObject("Coin");
         var coin = InstanceHandler.InstantiatePrefab(prefab, new Vector3(), Quaternion.identity);
         InstanceHandler.DestroyInstance(coin);
