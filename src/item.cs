@@ -177,7 +177,7 @@ public class OrderItemScript : MonoBehaviour
         }
         else
         {
-            pro.fillAmount = (float)(RunLightCtro.runLight.vegDic[config.Id]) / maxNum;
+            pro.fillAmount = (float)RunLightCtro.runLight.vegDic[config.Id] / maxNum;
             proTF.text = RunLightCtro.runLight.vegDic[config.Id] + "/" + maxNum;
             isFinish = false;
         }
